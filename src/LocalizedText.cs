@@ -1,0 +1,26 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LocalizedText : MonoBehaviour {
+	
+
+	public string key;
+
+	void Start () {
+        // An empty key keeps the text set in the editor. A null key throws here.
+        if (!key.Equals(string.Empty))
+        {
+            GetComponent<Text>().text = Localizator.GetTextValue(key);
+        }
+	}
+
+	/// <summary>
+	/// Applies the new key at once without storing it in the key field.
+	/// </summary>
+	public void setKey(string key) {
+		GetComponent<Text> ().text = Localizator.GetTextValue (key);
+	}
+
+
+
+}
