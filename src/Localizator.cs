@@ -15,9 +15,7 @@ public enum Language
 public static class Localizator
 {
 	/// <summary>
-	/// GetTextValue sets this from the device language on each call. GetSpriteValue only reads it,
-	/// so sprites follow the last text lookup; before any text lookup it holds the enum default,
-	/// ENG.
+	/// GetTextValue and GetSpriteValue set this from the device language on each call.
 	/// </summary>
 	public static Language activeLanguage;
 
@@ -129,7 +127,7 @@ public static class Localizator
                     { "logo", Resources.Load<Sprite>("Sprites/buttons/name_ru") },
                     { "grac", Resources.Load<Sprite>("Sprites/results/new_record_ru") },
                     { "more_games_btn", Resources.Load<Sprite>("Images/btn_start_ru_1") },
-                    { "no_btn", Resources.Load<Sprite>("Images/btn_advert_2_eng") },
+                    { "no_btn", Resources.Load<Sprite>("Images/btn_advert_2_ru") },
                     { "ads_text", Resources.Load<Sprite>("Images/advert_ru") },
                     { "yes_btn",Resources.Load<Sprite>("Images/btn_advert_1_ru") }
                 }
@@ -140,17 +138,13 @@ public static class Localizator
                         { "logo", Resources.Load<Sprite>("Sprites/buttons/name_eng") },
                         { "grac", Resources.Load<Sprite>("Sprites/results/new record_eng") },
                         { "more_games_btn",  Resources.Load<Sprite>("Images/bbtn_start_eng_2") },
-                        { "no_btn", Resources.Load<Sprite>("Images/btn_advert_2_ru") },
+                        { "no_btn", Resources.Load<Sprite>("Images/btn_advert_2_eng") },
                         { "ads_text", Resources.Load<Sprite>("Images/advert_eng") },
                         { "yes_btn",Resources.Load<Sprite>("Images/btn_advert_1_eng") }
                     }
                 }
 		};
-    /// <summary>
-    /// Returns the text for the key in Russian when the device language is Russian, and in English
-    /// for every other device language.
-    /// </summary>
-    public static string GetTextValue(string key)
+    private static void SetActiveLanguage()
     {
         // The language is re-read on every call, so a change of device language shows up in the
         // next lookup without a restart.
@@ -162,6 +156,15 @@ public static class Localizator
         {
             activeLanguage = Language.ENG;
         }
+    }
+
+    /// <summary>
+    /// Returns the text for the key in Russian when the device language is Russian, and in English
+    /// for every other device language.
+    /// </summary>
+    public static string GetTextValue(string key)
+    {
+        SetActiveLanguage();
 
         // An unknown or null key leaves this empty, so labels show blank text instead of throwing.
         string estimateValue = string.Empty;
@@ -181,10 +184,9 @@ public static class Localizator
 
 	public static Sprite GetSpriteValue(string key)
 	{
+        SetActiveLanguage();
         try {
 			
-			// Uses whatever language the last text lookup chose and does not check the device
-			// language itself.
 			return _localizedSprites[activeLanguage][key];
 		}
 		catch (System.Exception err)

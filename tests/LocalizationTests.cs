@@ -43,7 +43,9 @@ public class LocalizationTests
     [Fact]
     public void SpriteFollowsDeviceLanguage()
     {
-        StartWith("logo", "ru-RU");
+        StartWith("logo", "en-US");
+        Assert.Equal("name_eng", image.sprite.name);
+        CultureInfo.CurrentUICulture = new CultureInfo("ru-RU");
         localizedImage.setKey("logo");
         Assert.Equal("name_ru", image.sprite.name);
     }
@@ -61,6 +63,7 @@ public class LocalizationTests
     public void ImageShowsKeySpriteAndSetKey()
     {
         StartWith("play_btn", "en-US");
+        Assert.Equal("btn_start_eng", image.sprite.name);
         localizedImage.setKey("logo");
         Assert.Equal("name_eng", image.sprite.name);
     }
