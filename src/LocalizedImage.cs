@@ -19,10 +19,11 @@ public class LocalizedImage : MonoBehaviour
     }
 
     /// <summary>
-    /// Applies the new key at once and does not store it in the key field.
+    /// Applies the new key at once and stores it in the key field, so a later Start keeps it.
     /// </summary>
     public void setKey(string key)
     {
+        this.key = key;
         GetComponent<Image>().sprite = Localizator.GetSpriteValue(key);
     }
 }

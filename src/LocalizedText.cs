@@ -15,9 +15,10 @@ public class LocalizedText : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Applies the new key at once without storing it in the key field.
+	/// Applies the new key at once and stores it in the key field, so a later Start keeps it.
 	/// </summary>
 	public void setKey(string key) {
+		this.key = key;
 		GetComponent<Text> ().text = Localizator.GetTextValue (key);
 	}
 

@@ -69,6 +69,20 @@ public class LocalizationTests
     }
 
     [Fact]
+    public void SetKeyBeforeStartIsWhatShows()
+    {
+        localizedText.key = "play";
+        localizedImage.key = "play_btn";
+        localizedText.setKey("close");
+        localizedImage.setKey("logo");
+        CultureInfo.CurrentUICulture = new CultureInfo("en-US");
+        textObject.SendMessage("Start");
+        imageObject.SendMessage("Start");
+        Assert.Equal("Close", text.text);
+        Assert.Equal("name_eng", image.sprite.name);
+    }
+
+    [Fact]
     public void UnknownKeyGivesEmptyTextAndNoSprite()
     {
         image.sprite = new Sprite();
