@@ -48,6 +48,8 @@ public class LocalizationTests
         CultureInfo.CurrentUICulture = new CultureInfo("ru-RU");
         localizedImage.setKey("logo");
         Assert.Equal("name_ru", image.sprite.name);
+        localizedImage.setKey("no_btn");
+        Assert.Equal("btn_advert_2_ru", image.sprite.name);
     }
 
     [Fact]
