@@ -167,19 +167,19 @@ public static class Localizator
         SetActiveLanguage();
 
         // An unknown or null key leaves this empty, so labels show blank text instead of throwing.
-        string estimateValue = string.Empty;
+        string textValue = string.Empty;
         try
         {
             // The indexer throws on a missing key; the catch below turns that into the empty
             // default.
-            estimateValue = _localizedTexts[activeLanguage][key];
+            textValue = _localizedTexts[activeLanguage][key];
         }
         catch (System.Exception err)
         {
             Debug.Log(err.StackTrace);
         }
 
-        return estimateValue;
+        return textValue;
     }
 
 	public static Sprite GetSpriteValue(string key)
